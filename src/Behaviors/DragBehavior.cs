@@ -13,7 +13,7 @@ public class DragBehavior
         DependencyProperty.RegisterAttached("EnableDrag",
                                             typeof(bool),
                                             typeof(DragBehavior),
-                                            new(false, OnLoaded));
+                                            new(false, OnEnableDragChanged));
 
     public static void SetEnableDrag(DependencyObject element, bool value)
     {
@@ -25,8 +25,8 @@ public class DragBehavior
         return (bool)element.GetValue(EnableDragProperty);
     }
 
-    private static void OnLoaded(DependencyObject dependencyObject,
-                                 DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
+    private static void OnEnableDragChanged(DependencyObject dependencyObject,
+                                            DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
     {
         if (dependencyObject is not Window window || dependencyPropertyChangedEventArgs.NewValue is not bool)
         {
